@@ -15,6 +15,8 @@ namespace 专业数字影院音频处理器
 
         public App()
         {
+            // GB2312 (影院信息) needs the code-page encodings, which .NET registers on request.
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         }
 
         protected override void OnStartup(StartupEventArgs e)

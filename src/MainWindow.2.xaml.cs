@@ -6,13 +6,11 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Timers;
 using System.IO.Ports;
-using 专业数字影院音频处理器.Enumeration;
 using 专业数字影院音频处理器.Model;
 using 专业数字影院音频处理器.Pages;
 using System.Windows.Media.Animation;
 using System.Threading.Tasks;
 using System.Net;
-using 专业数字影院音频处理器.Utils;
 
 namespace 专业数字影院音频处理器
 {

@@ -5,10 +5,8 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.IO.Ports;
 using System.Management;
-using printo;
 using 专业数字影院音频处理器.Model;
 using System.Media;
-using Microsoft.SqlServer.Dts.Runtime;
 
 namespace 专业数字影院音频处理器
 {
@@ -2673,7 +2671,7 @@ namespace 专业数字影院音频处理器
             sendDate[i] = (byte)this.slider.Value;
             i++;
             // The master mute flag is byte 988.
-            if (this.IsMute == false)
+            if (IsMute == false)
                 sendDate[i] = 0x00;
             else
                 sendDate[i] = 0x01;

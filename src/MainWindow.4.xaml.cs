@@ -1,17 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.IO.Ports;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Web;
-using 专业数字影院音频处理器.DSP;
 using 专业数字影院音频处理器.Model;
-using 专业数字影院音频处理器.Pages.Xitongshezhi;
+using static 专业数字影院音频处理器.Pages.Xitongshezhi;
 using System.Windows.Controls.Primitives;
 using System.Net.NetworkInformation;
 using System.Management;
-using 专业数字影院音频处理器.UDP;
-using 专业数字影院音频处理器.Pages.PopWindow;
+using static 专业数字影院音频处理器.Pages.PopWindow;
 using System.Windows.Threading;
 using System.Windows.Media.Imaging;
 
@@ -730,6 +731,33 @@ namespace 专业数字影院音频处理器
             {
                 language.SelectedIndex = 1;
             }
-        }  
+        }
+
+        //本机各个已连接网卡的IPv4地址: [1] 地址, [2] 子网掩码
+        public static List<string[]> GetIp()
+        {
+            List<string[]> list = new List<string[]>();
+            foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (ni.OperationalStatus != OperationalStatus.Up || ni.NetworkInterfaceType == NetworkInterfaceType.Loopback)
+                    continue;
+                foreach (UnicastIPAddressInformation ua in ni.GetIPProperties().UnicastAddresses)
+                {
+                    if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
+                        list.Add(new string[] { ni.Name, ua.Address.ToString(), ua.IPv4Mask.ToString() });
+                }
+            }
+            return list;
+        }
+
+        //由地址和子网掩码求出广播地址
+        public static string GetBroadcast(string ip, string mask)
+        {
+            byte[] a = IPAddress.Parse(ip).GetAddressBytes();
+            byte[] m = IPAddress.Parse(mask).GetAddressBytes();
+            for (int i = 0; i < a.Length; i++)
+                a[i] = (byte)(a[i] | ~m[i]);
+            return new IPAddress(a).ToString();
+        }
     }
 }

@@ -32,6 +32,9 @@ namespace 专业数字影院音频处理器
         //0.4秒定时器
         private System.Timers.Timer time; 
         public static MainWindow main;
+        public delegate void Data(byte[] by);
+        public delegate void NoUI();
+        public delegate void UI(int a);
         public static int Index;
 
         Duration dur = new Duration(new TimeSpan(0, 0, 0, 0, 400));
@@ -48,6 +51,9 @@ namespace 专业数字影院音频处理器
 		public MainWindow()
         {
             InitializeComponent();
+            zuiBt.Background = zuidahua;
+            frame1.Content = new Shurushezhi();
+            frame5.Content = new Xitongshezhi();
             Method.scszzz = new Shuchushezhi();
             frame4.Content = Method.scszzz;
             Method.fpszzz = new Fenpinshezhi();
@@ -500,6 +506,9 @@ namespace 专业数字影院音频处理器
                         }
                     }
                     break;
+                case "3":
+                    new Update { Owner = this }.ShowDialog();
+                    break;
                 case "5":
                     // The button caption is language-dependent and is the only connection state
                     // checked here. A caption equal to the connect text means no link is open.
@@ -510,12 +519,7 @@ namespace 专业数字影院音频处理器
                         connect = "connect";
                     if (button5_txt.Text == connect)
                     {
-                        engrid.Effect = new BlurEffect { Radius = 60, RenderingBias = RenderingBias.Performance };
-                        engrid.IsEnabled = false;
-                        engrid3.Visibility = Visibility.Visible;
-                        // Shows the connection popup over the blurred, disabled grid.
-                        PopWindow.pop.Window_Loaded();
-                        
+                        Begin();
                     }
                     else
                     {
@@ -523,19 +527,7 @@ namespace 专业数字影院音频处理器
                         CloseZaosheng();
                         // Command 47 is sent while the link is still open.
                         Method.SendPort(47, 0);
-                        // Polling stops and each flag is cleared before its port is closed, so
-                        // later ticks skip the closed link.
-                        Method.timer.Enabled = false;
-                        if (Method.IsPort)
-                        {
-                            Method.IsPort = false;
-                            Method.sport.Close();
-                        }
-                        if (Method.IsNet)
-                        {
-                            Method.IsNet = false;
-                            Method.sudp.Close(); 
-                        }
+                        Duankai();
                         button5_txt.Text = connect;
                         openBT.IsEnabled = true;
                         button5_txt.Foreground = new SolidColorBrush(Colors.WhiteSmoke);
@@ -546,6 +538,88 @@ namespace 专业数字影院音频处理器
                     Method.SendPort(47, 0);
                     break;
             }
+        }
+
+        //弹出连接窗口
+        public void Begin()
+        {
+            engrid.Effect = new BlurEffect { Radius = 60, RenderingBias = RenderingBias.Performance };
+            engrid.IsEnabled = false;
+            engrid3.Visibility = Visibility.Visible;
+            // Shows the connection popup over the blurred, disabled grid.
+            PopWindow.pop.Window_Loaded();
+        }
+
+        //断开串口与网络
+        private void Duankai()
+        {
+            // Polling stops and each flag is cleared before its port is closed, so
+            // later ticks skip the closed link.
+            Method.timer.Enabled = false;
+            if (Method.IsPort)
+            {
+                Method.IsPort = false;
+                Method.sport.Close();
+            }
+            if (Method.IsNet)
+            {
+                Method.IsNet = false;
+                Method.sudp.Close(); 
+            }
+        }
+
+        //重新连接: 设备5秒未应答时显示
+        private void chongxinbutton_Click(object sender, RoutedEventArgs e)
+        {
+            chongxinbutton.Visibility = Visibility.Collapsed;
+            Duankai();
+            Begin();
+        }
+
+        //输入通道选择
+        private void shuru_Click(object sender, RoutedEventArgs e)
+        {
+            RadioButton rb = sender as RadioButton;
+            Index = Convert.ToInt32(rb.Tag);
+            foreach (RadioButton r in new RadioButton[] { shuru1, shuru2, shuru3, shuru4, shuru5, shuru6 })
+            {
+                r.IsChecked = r == rb;
+                r.IsEnabled = r != rb;
+            }
+            tongdaotxt.Text = rb.Content.ToString();
+            Method.SendPort(4, 0);
+        }
+
+        //最大化/还原按钮
+        private void zuiBt_Click(object sender, RoutedEventArgs e)
+        {
+            if (WindowState == WindowState.Normal)
+            {
+                WindowState = WindowState.Maximized;
+                zuiBt.Background = huanyuan;
+                zuiBt.ToolTip = Method.IsChina ? "还原" : "Normal";
+            }
+            else
+            {
+                WindowState = WindowState.Normal;
+                zuiBt.Background = zuidahua;
+                zuiBt.ToolTip = Method.IsChina ? "最大化" : "Maximize";
+            }
+        }
+
+        //最佳比例: 还原为设计尺寸
+        private void zuijiabt_Click(object sender, RoutedEventArgs e)
+        {
+            if (WindowState != WindowState.Normal)
+                zuiBt_Click(zuiBt, e);
+            Width = 1280;
+            Height = 800;
+        }
+
+        //帮助
+        private void helpbt_Click(object sender, RoutedEventArgs e)
+        {
+            new Description().Show();
         }
     }
 }

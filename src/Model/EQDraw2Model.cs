@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using System.ComponentModel;
 using 专业数字影院音频处理器.Pages;
 using System.Windows;
@@ -204,7 +205,7 @@ namespace 专业数字影院音频处理器.Model
                     // Snaps to the closest entry in Method.frequency. OrderBy is stable, so on a
                     // tie the earlier table entry wins. The stored _FCString1 keeps the clamped
                     // value, not the table value.
-                    IOrderedEnumerable<d<double, double>> result = Method.frequency.Select(x => new d<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
+                    IOrderedEnumerable<KeyValuePair<double, double>> result = Method.frequency.Select(x => new KeyValuePair<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
                     FC1 = Array.IndexOf(Method.frequency, result.ToList() [0].Key);
                 }
                 // Restored so the next direct set of FCString1 snaps again.
@@ -249,7 +250,7 @@ namespace 专业数字影院音频处理器.Model
                 _FCString2 = value;
                 if (IsFC2)
                 {
-                    IOrderedEnumerable<d<double, double>> result = Method.frequency.Select(x => new d<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
+                    IOrderedEnumerable<KeyValuePair<double, double>> result = Method.frequency.Select(x => new KeyValuePair<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
                     FC2 = Array.IndexOf(Method.frequency, result.ToList()[0].Key);
                 }
                 IsFC2 = true;
@@ -295,7 +296,7 @@ namespace 专业数字影院音频处理器.Model
                 _FCString3 = value;
                 if (IsFC3)
                 {
-                    IOrderedEnumerable<d<double, double>> result = Method.frequency.Select(x => new d<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
+                    IOrderedEnumerable<KeyValuePair<double, double>> result = Method.frequency.Select(x => new KeyValuePair<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
                     FC3 = Array.IndexOf(Method.frequency, result.ToList()[0].Key);
                 }
                 IsFC3 = true;
@@ -342,7 +343,7 @@ namespace 专业数字影院音频处理器.Model
                 }
                 if (IsQ1)
                 {
-                    IOrderedEnumerable<d<double, double>> result = Method.bandwidth.Select(x => new d<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
+                    IOrderedEnumerable<KeyValuePair<double, double>> result = Method.bandwidth.Select(x => new KeyValuePair<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
                     Q1 = Array.IndexOf(Method.bandwidth, result.ToList()[0].Key);
                 }
                 // The clamped value replaces the raw value stored above, before the tooltip reads
@@ -389,7 +390,7 @@ namespace 专业数字影院音频处理器.Model
                 }
                 if (IsQ2)
                 {
-                    IOrderedEnumerable<d<double, double>> result = Method.bandwidth.Select(x => new d<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
+                    IOrderedEnumerable<KeyValuePair<double, double>> result = Method.bandwidth.Select(x => new KeyValuePair<double, double>(x, Math.Abs(x - value))).OrderBy(x => x.Value);
                     Q2 = Array.IndexOf(Method.bandwidth, result.ToList()[0].Key);
                 }
                 SetTitp("Frequency:" + _FCString2.ToString() + "HZ        Gain:" + Gain2.ToString() + "        Q:" + QString2.ToString());

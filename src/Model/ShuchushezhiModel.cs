@@ -2,7 +2,6 @@
 
 using System;
 using System.ComponentModel;
-using 专业数字影院音频处理器.Method;
 
 #endregion
 

@@ -3,9 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 
-using 专业数字影院音频处理器.Model.Control;
-using Line = 专业数字影院音频处理器.Model.Control.Line;
-using EQ = 专业数字影院音频处理器.Model.Control.EQdraw;
 using Point = System.Windows.Point;
 using 专业数字影院音频处理器.Model;
 using System.Management;

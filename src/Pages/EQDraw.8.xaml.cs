@@ -77,7 +77,13 @@ namespace 专业数字影院音频处理器.Pages
         internal TextBox L2;
         internal TextBox H2;
 
-        private void InitializeLayout()
+        // InitializeComponent builds the layout in code, so no XAML ever hands a connection id here.
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public void InitializeComponent()
         {
             // Loaded is raised only after the page joins a loaded visual tree, so Page_Loaded sees
             // every field assigned below even though it is subscribed first.

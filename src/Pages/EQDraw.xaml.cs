@@ -13,7 +13,6 @@ namespace 专业数字影院音频处理器.Pages
     /// </summary>
     public partial class EQDraw : Page
     {
-        public EQDrawModel eqdraw;
         /// <summary>
         /// Relabels the copy list in English. Only channels 1 to 3 have English labels, so for
         /// channels 4 to 7 the list keeps its current labels.

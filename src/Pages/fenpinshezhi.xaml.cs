@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using 专业数字影院音频处理器.Windows;
 using 专业数字影院音频处理器.Model;
 
 namespace 专业数字影院音频处理器.Pages
