@@ -68,7 +68,7 @@ namespace 专业数字影院音频处理器.Model
         /// Index form of the low-band EQ gain. G1_1_String sets it to gain × 10 + 120, so 0 is -12
         /// dB and 240 is +12 dB.
         /// </summary>
-        public int _g1_1_index = 180;
+        public int _g1_1_index = 0;
         public int _q1_1_index = 0;
         private double _fc1_1_string = Method.frequency[0];//频率值
         private double _g1_1_string = -12;//增益值
@@ -101,7 +101,7 @@ namespace 专业数字影院音频处理器.Model
         /// <summary>
         /// Index forms of the two mid-band EQ gains, each kept as gain × 10 + 120 by its setter.
         /// </summary>
-        public int _g1_2_index = 180;
+        public int _g1_2_index = 0;
         public int _g2_2_index = 240;
         public int _q1_2_index = 0;
         public int _q2_2_index = 0;
@@ -132,9 +132,9 @@ namespace 专业数字影院音频处理器.Model
         /// <summary>
         /// Index forms of the three high-band EQ gains, each kept as gain × 10 + 120 by its setter.
         /// </summary>
-        public int _g1_3_index = 180;
-        public int _g2_3_index = 180;
-        public int _g3_3_index = 180;
+        public int _g1_3_index = 0;
+        public int _g2_3_index = 0;
+        public int _g3_3_index = 0;
         public int _q1_3_index = 0;
         public int _q2_3_index = 0;
         public int _q3_3_index = 0;

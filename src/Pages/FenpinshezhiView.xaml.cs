@@ -211,8 +211,9 @@ namespace 专业数字影院音频处理器.Pages
                             {
                                 // Delay is stepped through the slider, so slider2_ValueChanged
                                 // makes the model change. The slider's 0..120 range also bounds
-                                // it.
-                                slider2.Value -= 1;
+                                // it. SetCurrentValue keeps the slider's OneWay binding, which a
+                                // plain Value assignment would drop.
+                                slider2.SetCurrentValue(Slider.ValueProperty, slider2.Value - 1);
                             }
                             break;
                         case "3":
@@ -262,7 +263,7 @@ namespace 专业数字影院音频处理器.Pages
                         case "2":
                             if (fpsz.Delay_1 != 120)
                             {
-                                slider2.Value += 1;
+                                slider2.SetCurrentValue(Slider.ValueProperty, slider2.Value + 1);
                             }
                             break;
                         case "3":
@@ -613,7 +614,7 @@ namespace 专业数字影院音频处理器.Pages
                          if (fpsz.Delay_2 != 120)
                          {
                              // Steps through slider4 so slider4_ValueChanged updates Delay_2.
-                             slider4.Value += 1;
+                             slider4.SetCurrentValue(Slider.ValueProperty, slider4.Value + 1);
                          }
                         break;
                 }
@@ -689,7 +690,7 @@ namespace 专业数字影院音频处理器.Pages
                         case "10":
                             if (fpsz.Delay_2 != 0)
                             {
-                                slider4.Value -= 1;
+                                slider4.SetCurrentValue(Slider.ValueProperty, slider4.Value - 1);
                             }
                             break;
                     }
@@ -1106,7 +1107,7 @@ namespace 专业数字影院音频处理器.Pages
                              if (fpsz.Delay_3 != 120)
                              {
                                  // Steps through slider6 so slider6_ValueChanged updates Delay_3.
-                                 slider6.Value += 1;
+                                 slider6.SetCurrentValue(Slider.ValueProperty, slider6.Value + 1);
                              }
                             break;
                     }
@@ -1195,7 +1196,7 @@ namespace 专业数字影院音频处理器.Pages
                         case "12":
                             if (fpsz.Delay_3 != 0)
                             {
-                                slider6.Value -= 1;
+                                slider6.SetCurrentValue(Slider.ValueProperty, slider6.Value - 1);
                             }
                             break;
                     }
