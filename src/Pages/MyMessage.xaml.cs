@@ -29,9 +29,13 @@ namespace 专业数字影院音频处理器.Pages
                 this.DialogResult = true;
                 this.Close();
             }
-            else
+            else if (Method.IsChina)
             {
                 error.Text = "IP地址输入不正确";
+            }
+            else
+            {
+                error.Text = "IP address input error";
             }
 
         }

@@ -315,12 +315,13 @@ namespace 专业数字影院音频处理器.Pages
             sp.DataReceived += Sport_DataReceived;
             Task t = Task.Factory.StartNew(() =>
             {
-                // The file is text of hex digits. The "0x" prefixes and runs of eight spaces are
-                // removed, then the rest is read two characters per byte. Any other character
-                // left, such as a line break, makes byte.Parse throw inside the task.
+                // The file is text of hex digits. The "0x" prefixes, runs of eight spaces and CRLF
+                // are removed, as on the system page, then the rest is read two characters per
+                // byte. Any other character left makes byte.Parse throw inside the task.
                 strFileText = System.IO.File.ReadAllText(filename);
                 strFileText = strFileText.Replace("0x", "");
                 strFileText = strFileText.Replace("        ", "");
+                strFileText = strFileText.Replace("\r\n", "");
                 byteArray = new byte[strFileText.Length / 2];
                 for (int j = 0; j < (strFileText.Length / 2); j++)
                 {
@@ -414,6 +415,7 @@ namespace 专业数字影院音频处理器.Pages
                 strFileText = System.IO.File.ReadAllText(filename);
                 strFileText = strFileText.Replace("0x", "");
                 strFileText = strFileText.Replace("        ", "");
+                strFileText = strFileText.Replace("\r\n", "");
                 byteArray = new byte[strFileText.Length / 2];
                 for (int j = 0; j < (strFileText.Length / 2); j++)
                 {
@@ -564,7 +566,7 @@ namespace 专业数字影院音频处理器.Pages
                 progressbar.Value = count * 100 / num;
                 if (Model.Method.IsChina)
                 {
-                    bartxt.Text = string.Format("Updating：sector{0}/pages{1}", column1, page1);
+                    bartxt.Text = string.Format("正在更新：扇区{0}/页数{1}", column1, page1);
                 }
                 else
                 {

@@ -683,9 +683,8 @@ namespace 专业数字影院音频处理器.Pages
         }
 
         /// <summary>
-        /// Removes the selected addresses from list1 and from the '#'-joined string, then saves the
-        /// string. The first entry has no leading '#', so it is removed with its trailing '#', or
-        /// on its own when it was the last entry left.
+        /// Removes the selected addresses from list1 and, as whole entries, from the '#'-joined
+        /// string, then saves the string.
         /// </summary>
         private void shanchu_Click(object sender, RoutedEventArgs e)
         {
@@ -695,18 +694,7 @@ namespace 专业数字影院音频处理器.Pages
             foreach (string s in a)
             {
                 list1.Remove(s);
-                if (ipstr.IndexOf(s) == 0)
-                {
-                    if (list1.Count == 0)
-                    {
-                       ipstr = ipstr.Replace(s, "");
-                }
-                else
-                {
-                       ipstr = ipstr.Replace(s + "#", "");
-                    }
-                }
-                ipstr = ipstr.Replace("#"+s, "");
+                ipstr = IpLiebiao.Shanchu(ipstr, s);
             }
                 list.Items.Refresh();
 
@@ -1215,4 +1203,18 @@ namespace 专业数字影院音频处理器.Pages
         }
     }
 
+    /// <summary>
+    /// The saved-IP rule, kept free of WPF types.
+    /// </summary>
+    static class IpLiebiao
+    {
+        /// <summary>
+        /// Drops every whole '#'-separated entry equal to s, so deleting 192.168.0.1 leaves
+        /// 192.168.0.10 as it was.
+        /// </summary>
+        public static string Shanchu(string ipstr, string s)
+        {
+            return string.Join("#", ipstr.Split('#').Where(x => x != s));
+        }
+    }
 }
