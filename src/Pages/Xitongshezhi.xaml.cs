@@ -683,8 +683,8 @@ namespace 专业数字影院音频处理器.Pages
         }
 
         /// <summary>
-        /// Removes the selected addresses from list1 and, as whole entries, from the '#'-joined
-        /// string, then saves the string.
+        /// Removes the selected addresses from list1, rebuilds the '#'-joined string from the
+        /// whole entries left, then saves the string.
         /// </summary>
         private void shanchu_Click(object sender, RoutedEventArgs e)
         {
@@ -694,8 +694,8 @@ namespace 专业数字影院音频处理器.Pages
             foreach (string s in a)
             {
                 list1.Remove(s);
-                ipstr = IpLiebiao.Shanchu(ipstr, s);
             }
+            ipstr = string.Join("#", list1);
                 list.Items.Refresh();
 
             Properties.Settings.Default.IpStr = ipstr;
@@ -1203,18 +1203,4 @@ namespace 专业数字影院音频处理器.Pages
         }
     }
 
-    /// <summary>
-    /// The saved-IP rule, kept free of WPF types.
-    /// </summary>
-    static class IpLiebiao
-    {
-        /// <summary>
-        /// Drops every whole '#'-separated entry equal to s, so deleting 192.168.0.1 leaves
-        /// 192.168.0.10 as it was.
-        /// </summary>
-        public static string Shanchu(string ipstr, string s)
-        {
-            return string.Join("#", ipstr.Split('#').Where(x => x != s));
-        }
-    }
 }
