@@ -171,7 +171,7 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 _FC1 = value;
-                PropertyChanged.Invoke(this, new PropertyChangedEventArgs("FC1"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("FC1"));
                 // The index drives the value only when the caller cleared IsFC1 first. FCString1
                 // then skips snapping, because IsFC1 is false, and sets the flag back to true.
                 // With the flag true this is a write-back from FCString1, so nothing is pushed
@@ -225,7 +225,7 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 _FC2 = value;
-                PropertyChanged.Invoke(this, new PropertyChangedEventArgs("FC2"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("FC2"));
                 if (IsFC2 == false)
                 {
                     FCString2 = Method.frequency[FC2];
@@ -269,7 +269,7 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 _FC3 = value;
-                PropertyChanged.Invoke(this, new PropertyChangedEventArgs("FC3"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("FC3"));
                 if (IsFC3 == false)
                 {
                     FCString3 = Method.frequency[FC3];
@@ -321,7 +321,7 @@ namespace 专业数字影院音频处理器.Model
                 {
                     QString1 = Method.bandwidth[_Q1];
                 }
-                PropertyChanged.Invoke(this, new PropertyChangedEventArgs("Q1"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Q1"));
             }
         }
         public bool IsQ1 = true;
@@ -369,7 +369,7 @@ namespace 专业数字影院音频处理器.Model
                 {
                     QString2 = Method.bandwidth[_Q2];
                 }
-                PropertyChanged.Invoke(this, new PropertyChangedEventArgs("Q2"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Q2"));
             }
         }
         public bool IsQ2 = true;

@@ -30,6 +30,10 @@ namespace 专业数字影院音频处理器.Pages
             g = new double[27] { eqdraw.Gain1,eqdraw.Gain2,eqdraw.Gain3,eqdraw.Gain4,eqdraw.Gain5,eqdraw.Gain6,eqdraw.Gain7,eqdraw.Gain8,eqdraw.Gain9,eqdraw.Gain10, 
             eqdraw.Gain11,eqdraw.Gain12,eqdraw.Gain13,eqdraw.Gain14,eqdraw.Gain15,eqdraw.Gain16,eqdraw.Gain17,eqdraw.Gain18,eqdraw.Gain19,eqdraw.Gain20,
             eqdraw.Gain21,eqdraw.Gain22,eqdraw.Gain23,eqdraw.Gain24,eqdraw.Gain25,eqdraw.Gain26,eqdraw.Gain27 };
+            // Each band handle sits at the top its gain gives by the drag formula in
+            // Thumb1_DragDelta, so it follows gains set from elsewhere too.
+            for (int k = 0; k < 27; k++)
+                Canvas.SetTop(thumbs[k], kuandu - 5 - (g[k] * 4 + 48) * (kuandu / 96.0));
             // The loop below appends to Allp and Allp[0] becomes the start point, so points from
             // an earlier Draw must be removed first.
             Allp.Clear();

@@ -34,12 +34,12 @@ namespace 专业数字影院音频处理器.Pages
                         by1 = new byte[7] { 0xff, 0x11, 0x00, 0x44, (byte)(count - 1), (byte)(copylist.SelectedIndex + 1), 0x00 };
                         break;
                     case 2:
-                        // Only two targets exist for this source. Index 0 gives 0x00, and any
-                        // other index gives 0x03.
+                        // Only two targets exist for this source. Index 0 (left) gives 0x00, and
+                        // any other index gives 0x02 (right).
                         if (copylist.SelectedIndex == 0)
                             by1 = new byte[7] { 0xff, 0x11, 0x00, 0x44, 0x01, 0x00, 0x00 };
                         else
-                            by1 = new byte[7] { 0xff, 0x11, 0x00, 0x44, 0x01, 0x03, 0x00 };
+                            by1 = new byte[7] { 0xff, 0x11, 0x00, 0x44, 0x01, 0x02, 0x00 };
                         break;
                     case 3:
                         // The list index is sent unchanged as the target. A selection of -1 casts

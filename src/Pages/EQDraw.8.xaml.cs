@@ -1,6 +1,11 @@
+using System.Linq;
 using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Media;
+using 专业数字影院音频处理器.Model;
 
 namespace 专业数字影院音频处理器.Pages
 {
@@ -76,6 +81,10 @@ namespace 专业数字影院音频处理器.Pages
         internal TextBox txt27;
         internal TextBox L2;
         internal TextBox H2;
+        /// <summary>
+        /// The band handles, Tags "1" to "27". Draw sets their tops from the gains.
+        /// </summary>
+        private Thumb[] thumbs = new Thumb[27];
 
         // InitializeComponent builds the layout in code, so no XAML ever hands a connection id here.
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
@@ -92,12 +101,32 @@ namespace 专业数字影院音频处理器.Pages
             bytxy = new TextBlock();
             canvas2 = new Canvas();
             canvas3 = new Canvas();
+            // Draw plots in changdu by kuandu. canvas2 (the curve) and canvas3 (the bypass view)
+            // lie over each other in board, with the band handles above them, since Draw clears
+            // canvas2 and bypass collapses canvas3.
+            canvas2.Width = canvas3.Width = changdu;
+            canvas2.Height = canvas3.Height = kuandu;
+            Canvas board = new Canvas { Width = changdu, Height = kuandu };
+            board.Children.Add(canvas2);
+            board.Children.Add(canvas3);
+            for (int k = 0; k < 27; k++)
+            {
+                // Band k+1 is centred at semitone 12 + 4k, the x its peaking curve uses.
+                thumbs[k] = new Thumb { Tag = (k + 1).ToString(), Width = 10, Height = 10 };
+                Canvas.SetLeft(thumbs[k], changdu / 120.0 * (12 + 4 * k) - 5);
+                thumbs[k].DragStarted += Thumb1_DragStarted;
+                thumbs[k].DragDelta += Thumb1_DragDelta;
+                thumbs[k].DragCompleted += Thumb1_DragCompleted;
+                board.Children.Add(thumbs[k]);
+            }
 
-            yinliangSlider = new Slider();
+            yinliangSlider = new Slider { Minimum = -16, Maximum = 8 };
+            yinliangSlider.SetBinding(Slider.ValueProperty, new Binding("YLGain") { Mode = BindingMode.TwoWay });
             yinliangSlider.GotFocus += YinliangSlider_GotFocus;
             yinliangSlider.LostFocus += YinliangSlider_LostFocus;
 
             hhh = new TextBox();
+            hhh.SetBinding(TextBox.TextProperty, new Binding("YLGain") { Mode = BindingMode.OneWay });
             // hhh is built by hand rather than through CreateValueBox, so its keys go to
             // txt1_PreviewKeyDown while its focus and mouse handlers are the same ones every value
             // box shares.
@@ -197,11 +226,37 @@ namespace 专业数字影院音频处理器.Pages
             L2 = CreateValueBox();
             H2 = CreateValueBox();
 
+            // The handlers switch on these Tags: box and slider of one value share a Tag. Boxes
+            // only show the value, since Return commits it. The sliders write it and keep the
+            // range of the arrow keys: -12 to 6 dB, and for the shelf frequencies the entries 20
+            // to 60 (low) and 68 to 104 (high) of Method.frequency, one entry per step.
+            TextBox[] boxes = { L1, L2, H1, H2, txt1, txt2, txt3, txt4, txt5, txt6, txt7, txt8, txt9,
+                txt10, txt11, txt12, txt13, txt14, txt15, txt16, txt17, txt18, txt19, txt20, txt21, txt22, txt23, txt24, txt25, txt26, txt27 };
+            Slider[] sliders = { sliderL, sliderL1, sliderH, sliderH1, slider1, slider2, slider3, slider4, slider5, slider6, slider7, slider8, slider9,
+                slider10, slider11, slider12, slider13, slider14, slider15, slider16, slider17, slider18, slider19, slider20, slider21, slider22, slider23, slider24, slider25, slider26, slider27 };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                string tag = i < 4 ? new[] { "L1", "L2", "H1", "H2" }[i] : (i - 3).ToString();
+                string path = i < 4 ? new[] { "Lvalue", "LGain", "Hvalue", "HGain" }[i] : "Gain" + tag;
+                boxes[i].Tag = sliders[i].Tag = tag;
+                boxes[i].SetBinding(TextBox.TextProperty, new Binding(path) { Mode = BindingMode.OneWay });
+                sliders[i].Minimum = -12;
+                sliders[i].Maximum = 6;
+                sliders[i].SetBinding(Slider.ValueProperty, new Binding(path) { Mode = BindingMode.TwoWay });
+            }
+            sliderL.Maximum = Method.frequency[60];
+            sliderL.Minimum = Method.frequency[20];
+            sliderL.Ticks = new DoubleCollection(Method.frequency.Skip(20).Take(41));
+            sliderH.Maximum = Method.frequency[104];
+            sliderH.Minimum = Method.frequency[68];
+            sliderH.Ticks = new DoubleCollection(Method.frequency.Skip(68).Take(37));
+            sliderL.IsSnapToTickEnabled = sliderH.IsSnapToTickEnabled = true;
+
             // The order of this array is the vertical order in the StackPanel. Each element may
             // appear only once, because Children.Add throws if the element already has a parent.
             UIElement[] elements =
             {
-                bytxy, canvas2, canvas3, yinliangSlider, hhh, copylist, copyButton,
+                bytxy, board, yinliangSlider, hhh, copylist, copyButton,
                 L1, sliderL, sliderH, H1, zaoshengcheck, byPassCheck, actionButton,
                 sliderL1, sliderH1,
                 slider1, slider2, slider3, slider4, slider5, slider6, slider7, slider8, slider9,

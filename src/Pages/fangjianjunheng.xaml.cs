@@ -20,9 +20,8 @@ namespace 专业数字影院音频处理器.Pages
 
         public static bool isbool2 = false;
         /// <summary>
-        /// The eight frames share one grid cell and the markup sets no visibility on them, so all
-        /// are visible with frame8 on top until a channel button is first checked. Nothing here
-        /// checks one.
+        /// The eight frames share one grid cell. The markup checks L (zbt) after the frames, so
+        /// RadioButton_Checked runs during InitializeComponent and shows frame1 alone.
         /// </summary>
         public Fangjianjunheng()
         {
