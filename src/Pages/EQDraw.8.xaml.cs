@@ -273,8 +273,9 @@ namespace 专业数字影院音频处理器.Pages
             {
                 root.Children.Add(element);
             }
-            // This replaces any content the page already had with the panel built above.
-            Content = root;
+            // This replaces any content the page already had with the panel built above, in a
+            // ScrollViewer so the lower controls can be reached.
+            Content = new ScrollViewer { Content = root };
         }
 
         /// <summary>

@@ -727,9 +727,9 @@ namespace 专业数字影院音频处理器.Pages
             }
         }
         /// <summary>
-        /// Sends a new address and mask to the device, then closes the link, so the user has to
+        /// Sends a new address, mask and gateway to the device, then closes the link, so the user has to
         /// connect again. The frame is 17 bytes: FF 11 00 46, four address bytes, four mask bytes,
-        /// four bytes from ipmd1..ipmd4, then the check byte.
+        /// four gateway bytes, then the check byte.
         /// </summary>
         private void Button_Click_3(object sender, RoutedEventArgs e)
         {
@@ -791,10 +791,11 @@ namespace 专业数字影院音频处理器.Pages
                     int ipmank2 = Convert.ToInt32(ipmanks[1]);
                     int ipmank3 = Convert.ToInt32(ipmanks[2]);
                     int ipmank4 = Convert.ToInt32(ipmanks[3]);
-                    int ipmd1 = 0;
-                    int ipmd2 = 0;
-                    int ipmd3 = 0;
-                    int ipmd4 = 0;
+                    string[] ipmds = txt_way.Text.Split('.');
+                    int ipmd1 = Convert.ToInt32(ipmds[0]);
+                    int ipmd2 = Convert.ToInt32(ipmds[1]);
+                    int ipmd3 = Convert.ToInt32(ipmds[2]);
+                    int ipmd4 = Convert.ToInt32(ipmds[3]);
                     if (Method.IsPort)
                     {
                         byte[] bb = new byte[] { 0xff, 0x11, 0x00, 0x46, (byte)ip1, (byte)ip2, (byte)ip3, (byte)ip4, (byte)ipmank1, (byte)ipmank2, (byte)ipmank3, (byte)ipmank4, (byte)ipmd1, (byte)ipmd2, (byte)ipmd3, (byte)ipmd4, 0X00 };
