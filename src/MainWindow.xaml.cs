@@ -427,16 +427,29 @@ namespace 专业数字影院音频处理器
                             // The file is read on a worker thread. Dispatcher.Invoke is
                             // synchronous, so ReadData2 finishes on the UI thread before the grid
                             // is restored.
-                            Stream sa = open.OpenFile();
-                            byte[] readBytes = new byte[sa.Length];
-                            sa.Read(readBytes, 0, readBytes.Length);
-                            sa.Dispose();
-                            this.Dispatcher.Invoke(new Data(ReadData2), readBytes);
-                            this.Dispatcher.Invoke(new NoUI(() =>
+                            try
                             {
-                                main.engrid.Effect = null;
-                                main.engrid.IsEnabled = true;
-                            }));
+                                Stream sa = open.OpenFile();
+                                byte[] readBytes = new byte[sa.Length];
+                                sa.Read(readBytes, 0, readBytes.Length);
+                                sa.Dispose();
+                                this.Dispatcher.Invoke(new Data(ReadData2), readBytes);
+                            }
+                            catch (Exception ex)
+                            {
+                                this.Dispatcher.Invoke(new NoUI(() =>
+                                {
+                                    MessageBox.Show(ex.Message);
+                                }));
+                            }
+                            finally
+                            {
+                                this.Dispatcher.Invoke(new NoUI(() =>
+                                {
+                                    main.engrid.Effect = null;
+                                    main.engrid.IsEnabled = true;
+                                }));
+                            }
                         });
                         hp.Start();
                     }
