@@ -1756,8 +1756,7 @@ namespace 专业数字影院音频处理器.Model
                                 break;
                         }
                         break;
-                    // From here through case 9, only selected indexes 0 to 8 have a branch, so
-                    // index 9 gets no low-band delay, filter or EQ value.
+                    // From here through case 9, selected indexes 0 to 9 all have a branch.
                     case 2:
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
@@ -1787,6 +1786,9 @@ namespace 专业数字影院音频处理器.Model
                                 break;
                             case 8:
                                 Method.type1.t8.di.delay = this._delay_1;
+                                break;
+                            case 9:
+                                Method.type1.t9.di.delay = this._delay_1;
                                 break;
                         }
                         break;
@@ -1820,37 +1822,43 @@ namespace 专业数字影院音频处理器.Model
                             case 8:
                                 Method.type1.t8.di.lpf.IsLPF = this._islpf_1;
                                 break;
+                            case 9:
+                                Method.type1.t9.di.lpf.IsLPF = this._islpf_1;
+                                break;
                         }
                         break;
                     case 4:
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t0.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 1:
-                                Method.type1.t1.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t1.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 2:
-                                Method.type1.t2.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t2.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 3:
-                                Method.type1.t3.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t3.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 4:
-                                Method.type1.t4.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t4.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 5:
-                                Method.type1.t5.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t5.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 6:
-                                Method.type1.t6.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t6.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 7:
-                                Method.type1.t7.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t7.di.lpf.FC = this._fc_1_string;
                                 break;
                             case 8:
-                                Method.type1.t8.di.lpf.FC = this._fc1_1_string;
+                                Method.type1.t8.di.lpf.FC = this._fc_1_string;
+                                break;
+                            case 9:
+                                Method.type1.t9.di.lpf.FC = this._fc_1_string;
                                 break;
                         }
                         break;
@@ -1884,6 +1892,9 @@ namespace 专业数字影院音频处理器.Model
                             case 8:
                                 Method.type1.t8.di.lpf.TypeIndex = this._lpf_1_index;
                                 break;
+                            case 9:
+                                Method.type1.t9.di.lpf.TypeIndex = this._lpf_1_index;
+                                break;
                         }
                         break;
                     case 6:
@@ -1915,6 +1926,9 @@ namespace 专业数字影院音频处理器.Model
                                 break;
                             case 8:
                                 Method.type1.t8.di.peq.IsPeq = this._ispeq1_1;
+                                break;
+                            case 9:
+                                Method.type1.t9.di.peq.IsPeq = this._ispeq1_1;
                                 break;
                         }
                         break;
@@ -1948,6 +1962,9 @@ namespace 专业数字影院音频处理器.Model
                             case 8:
                                 Method.type1.t8.di.peq.FC = this._fc1_1_string;
                                 break;
+                            case 9:
+                                Method.type1.t9.di.peq.FC = this._fc1_1_string;
+                                break;
                         }
                         break;
                     case 8:
@@ -1980,6 +1997,9 @@ namespace 专业数字影院音频处理器.Model
                             case 8:
                                 Method.type1.t8.di.peq.G = this._g1_1_string;
                                 break;
+                            case 9:
+                                Method.type1.t9.di.peq.G = this._g1_1_string;
+                                break;
                         }
                         break;
                     case 9:
@@ -2011,6 +2031,9 @@ namespace 专业数字影院音频处理器.Model
                                 break;
                             case 8:
                                 Method.type1.t8.di.peq.Q = this._q1_1_string;
+                                break;
+                            case 9:
+                                Method.type1.t9.di.peq.Q = this._q1_1_string;
                                 break;
                         }
                         break;
@@ -2159,34 +2182,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t0.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 1:
-                                Method.type1.t1.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t1.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 2:
-                                Method.type1.t2.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t2.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 3:
-                                Method.type1.t3.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t3.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 4:
-                                Method.type1.t4.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t4.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 5:
-                                Method.type1.t5.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t5.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 6:
-                                Method.type1.t6.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t6.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 7:
-                                Method.type1.t7.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t7.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 8:
-                                Method.type1.t8.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t8.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                             case 9:
-                                Method.type1.t9.zhong.hpf.TypeIndex = this._fc_2_indexH;
+                                Method.type1.t9.zhong.hpf.TypeIndex = this._hpf_2_index;
                                 break;
                         }
                         break;
@@ -2264,34 +2287,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t0.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 1:
-                                Method.type1.t1.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t1.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 2:
-                                Method.type1.t2.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t2.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 3:
-                                Method.type1.t3.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t3.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 4:
-                                Method.type1.t4.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t4.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 5:
-                                Method.type1.t5.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t5.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 6:
-                                Method.type1.t6.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t6.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 7:
-                                Method.type1.t7.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t7.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 8:
-                                Method.type1.t8.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t8.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                             case 9:
-                                Method.type1.t9.zhong.lpf.TypeIndex = this._fc_2_indexL;
+                                Method.type1.t9.zhong.lpf.TypeIndex = this._lpf_2_index;
                                 break;
                         }
                         break;
@@ -2334,34 +2357,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t0.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 1:
-                                Method.type1.t1.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t1.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 2:
-                                Method.type1.t2.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t2.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 3:
-                                Method.type1.t3.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t3.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 4:
-                                Method.type1.t4.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t4.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 5:
-                                Method.type1.t5.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t5.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 6:
-                                Method.type1.t6.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t6.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 7:
-                                Method.type1.t7.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t7.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 8:
-                                Method.type1.t8.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t8.zhong.peq1.FC = this._fc1_2_string;
                                 break;
                             case 9:
-                                Method.type1.t9.zhong.peq1.IsPeq = this._ispeq1_2;
+                                Method.type1.t9.zhong.peq1.FC = this._fc1_2_string;
                                 break;
 
                         }
@@ -2370,34 +2393,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t0.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 1:
-                                Method.type1.t1.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t1.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 2:
-                                Method.type1.t2.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t2.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 3:
-                                Method.type1.t3.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t3.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 4:
-                                Method.type1.t4.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t4.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 5:
-                                Method.type1.t5.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t5.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 6:
-                                Method.type1.t6.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t6.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 7:
-                                Method.type1.t7.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t7.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 8:
-                                Method.type1.t8.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t8.zhong.peq1.G = this._g1_2_string;
                                 break;
                             case 9:
-                                Method.type1.t9.zhong.peq1.G = this._g1_2_index;
+                                Method.type1.t9.zhong.peq1.G = this._g1_2_string;
                                 break;
                         }
                         break;
@@ -2721,34 +2744,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t0.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 1:
-                                Method.type1.t1.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t1.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 2:
-                                Method.type1.t2.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t2.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 3:
-                                Method.type1.t3.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t3.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 4:
-                                Method.type1.t4.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t4.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 5:
-                                Method.type1.t5.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t5.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 6:
-                                Method.type1.t6.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t6.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 7:
-                                Method.type1.t7.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t7.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 8:
-                                Method.type1.t8.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t8.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                             case 9:
-                                Method.type1.t9.gao.hpf.TypeIndex = this._fc_3_indexH;
+                                Method.type1.t9.gao.hpf.TypeIndex = this._hpf_3_index;
                                 break;
                         }
                         break;
