@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
 #endregion
 
@@ -129,38 +130,38 @@ namespace 专业数字影院音频处理器.Model
                 // digit of 5 to 9 gives .5 and 0 to 4 gives .0, and the integer part is kept.
                 // Example: 3.66 rounds to 3.7 and becomes 3.5, while 3.27 becomes 3.0. -3.7 splits
                 // into "-3" and "7" and becomes -3.5, so negative values move toward zero.
-                string[] s = value.ToString("0.0").Split('.');
+                string[] s = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(s[1]) >= 5)
                 {
                     // The snapped value is then clamped to -90..22. Unlike the Gain and Delay
                     // setters, this setter sends nothing to the device; it only stores the value
                     // and notifies.
-                    if (Convert.ToDouble(s[0] + ".5") > 22)
+                    if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider1 = 22;
                     }
-                    else if (Convert.ToDouble(s[0] + ".5") < -90)
+                    else if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider1 = -90;
                     }
                     else
                     {
-                        _slider1 = Convert.ToDouble(s[0] + ".5");
+                        _slider1 = Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(s[0] + ".0") > 22)
+                    if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider1 = 22;
                     }
-                    else if (Convert.ToDouble(s[0] + ".0") < -90)
+                    else if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider1 = -90;
                     }
                     else
                     {
-                        _slider1 = Convert.ToDouble(s[0] + ".0");
+                        _slider1 = Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -988,7 +989,7 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 _Dw = value;
-                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("DW"));
+                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Dw"));
             }
         }
 
