@@ -24,6 +24,20 @@ namespace 专业数字影院音频处理器.Pages
         private delegate void Ui();
         private System.Windows.Media.Animation.ThicknessAnimation ta4;
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
+        /// <summary>
+        /// HBITMAPs created while loading the pages, deleted once they are converted.
+        /// </summary>
+        private readonly System.Collections.Generic.List<IntPtr> hbitmaps = new System.Collections.Generic.List<IntPtr>();
+
+        private IntPtr Track(IntPtr h)
+        {
+            hbitmaps.Add(h);
+            return h;
+        }
+
         public Description()
         {
             InitializeComponent();
@@ -126,62 +140,62 @@ namespace 专业数字影院音频处理器.Pages
             // Each page is stored as a GDI bitmap resource and converted to a WPF BitmapSource
             // through its HBITMAP.
             System.Windows.Media.Imaging.BitmapSource bit3 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-           Properties.Resources._3.GetHbitmap(),
+           Track(Properties.Resources._3.GetHbitmap()),
             IntPtr.Zero,
             Int32Rect.Empty,
             System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit4 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._4.GetHbitmap(),
+         Track(Properties.Resources._4.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit5 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._5.GetHbitmap(),
+         Track(Properties.Resources._5.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit6 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._6.GetHbitmap(),
+         Track(Properties.Resources._6.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit7 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._7.GetHbitmap(),
+         Track(Properties.Resources._7.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit8 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._8.GetHbitmap(),
+         Track(Properties.Resources._8.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit9 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._9.GetHbitmap(),
+         Track(Properties.Resources._9.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit10 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._10.GetHbitmap(),
+         Track(Properties.Resources._10.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit11 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._11.GetHbitmap(),
+         Track(Properties.Resources._11.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit12 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._12.GetHbitmap(),
+         Track(Properties.Resources._12.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit13 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._13.GetHbitmap(),
+         Track(Properties.Resources._13.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
             System.Windows.Media.Imaging.BitmapSource bit14 = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-         Properties.Resources._14.GetHbitmap(),
+         Track(Properties.Resources._14.GetHbitmap()),
           IntPtr.Zero,
           Int32Rect.Empty,
           System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
@@ -198,6 +212,12 @@ namespace 专业数字影院音频处理器.Pages
             image12.Source = bit12;
             image13.Source = bit13;
             image14.Source = bit14;
+
+            foreach (IntPtr h in hbitmaps)
+            {
+                DeleteObject(h);
+            }
+            hbitmaps.Clear();
 
             // Pages are assigned, so the content returns and the ring stops.
             grid1.Visibility = Visibility.Visible;
