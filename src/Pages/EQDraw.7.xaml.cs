@@ -137,15 +137,21 @@ namespace 专业数字影院音频处理器.Pages
                         // rather than by a fixed Hz amount. The new value is read from the
                         // neighbouring index of _Lfre.
                         if (e.Delta > 0)
-                            eqdraw.Lvalue = Method.frequency[eqdraw._Lfre + 1];
-                        else
+                        {
+                            if (eqdraw._Lfre + 1 < Method.frequency.Length)
+                                eqdraw.Lvalue = Method.frequency[eqdraw._Lfre + 1];
+                        }
+                        else if (eqdraw._Lfre > 0)
                             eqdraw.Lvalue = Method.frequency[eqdraw._Lfre - 1];
                         break;
                     case "H1":
                         // Same as L1, but the step is taken from the _Hfre index.
                         if (e.Delta > 0)
-                            eqdraw.Hvalue = Method.frequency[eqdraw._Hfre + 1];
-                        else
+                        {
+                            if (eqdraw._Hfre + 1 < Method.frequency.Length)
+                                eqdraw.Hvalue = Method.frequency[eqdraw._Hfre + 1];
+                        }
+                        else if (eqdraw._Hfre > 0)
                             eqdraw.Hvalue = Method.frequency[eqdraw._Hfre - 1];
                         break;
                     case "L2":
