@@ -130,7 +130,8 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        p.Dispose();
+                        continue;
                     }
                     p.ReadTimeout = 500;
                     // Handler attached after Open. The reply is handled on the SerialPort event
@@ -149,6 +150,7 @@ namespace 专业数字影院音频处理器.Pages
                     UdpClient u = new UdpClient();
                     // The 500 ms timeout makes Receive throw, which ends the wait for this target.
                     u.Client.ReceiveTimeout = 500;
+                    u.EnableBroadcast = true;
                     try
                     {
                         string ip = MainWindow.GetBroadcast(iplist[i][1], iplist[i][2]);
@@ -156,7 +158,8 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        u.Close();
+                        continue;
                     }
                     // Datagrams that do not match are skipped. The wait ends at the first matching
                     // reply, on timeout, or on a reply shorter than 13 bytes (index error,
@@ -192,7 +195,8 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        u.Close();
+                        continue;
                     }
                     while (true)
                     {
@@ -234,6 +238,7 @@ namespace 专业数字影院音频处理器.Pages
         }
         bool Isport=false;
         bool Isnet=false;
+        SerialPort pendingport;
         /// <summary>
         /// Isport/Isnet record which list holds the selection. b1/b2 tell the other list's handler
         /// to ignore the change caused by clearing its selection.
@@ -344,7 +349,12 @@ namespace 专业数字影院音频处理器.Pages
                     }
                         // Success is not decided here: Port_DataReceived1 completes the connection
                         // when the reply arrives. If opening or writing fails, the port is closed.
+                        if (pendingport != null && pendingport.IsOpen)
+                        {
+                            pendingport.Close();
+                        }
                         SerialPort p = new SerialPort(m.port, 115200);
+                        pendingport = p;
                         try
                         {
                             p.Open();
@@ -461,7 +471,12 @@ namespace 专业数字影院音频处理器.Pages
                             Method.sport.Close();
                         }
                     }
+                    if (pendingport != null && pendingport.IsOpen)
+                    {
+                        pendingport.Close();
+                    }
                     SerialPort p = new SerialPort(m.port, 115200);
+                    pendingport = p;
                     try
                     {
                         p.Open();
