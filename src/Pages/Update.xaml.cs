@@ -115,7 +115,9 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        sp.Dispose();
+                        sp = null;
+                        continue;
                     }
                     sp.DataReceived += Port_DataReceived_begin;
                     sp.Write(by1, 0, 6);                           //心跳
@@ -136,6 +138,7 @@ namespace 专业数字影院音频处理器.Pages
                     // The timeout makes Receive throw, and the catch below ends the wait for this
                     // interface.
                     uc.Client.ReceiveTimeout = 500;          // 设置500ms的超时,这样while循环就能够跳出去了
+                    uc.EnableBroadcast = true;
 
                     string broadcast = MainWindow.GetBroadcast(ipxx[i][1], ipxx[i][2]);//广播地址
                      
@@ -145,7 +148,8 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        uc.Close();
+                        continue;
                     }
 
                     while (true)
@@ -187,7 +191,8 @@ namespace 专业数字影院音频处理器.Pages
                     }
                     catch
                     {
-                        break;
+                        uc.Close();
+                        continue;
                     }
 
                     while (true)
@@ -315,6 +320,8 @@ namespace 专业数字影院音频处理器.Pages
             sp.DataReceived += Sport_DataReceived;
             Task t = Task.Factory.StartNew(() =>
             {
+              try
+              {
                 // The file is text of hex digits. The "0x" prefixes, runs of eight spaces and CRLF
                 // are removed, as on the system page, then the rest is read two characters per
                 // byte. Any other character left makes byte.Parse throw inside the task.
@@ -337,6 +344,12 @@ namespace 专业数字影院音频处理器.Pages
                     progressbar.Value = 0;
                 }), null);
                 Send();
+              }
+              catch
+              {
+                MessageBox.Show(Method.IsChina ? "更新失败" : "update error");
+                this.Dispatcher.Invoke(new Ui(FailUI), null);
+              }
             });
 
         }
@@ -387,7 +400,19 @@ namespace 专业数字影院音频处理器.Pages
             {
                 while (true)
                 {
-                    byte[] by = uc.Receive(ref ip);
+                    byte[] by;
+                    try
+                    {
+                        by = uc.Receive(ref ip);
+                    }
+                    catch
+                    {
+                        if (uc == null)
+                        {
+                            return;
+                        }
+                        break;
+                    }
                     // Only 4-byte datagrams count. "ok" sends the next block; any other 4-byte
                     // reply ends the loop and shows the failure message.
                     if (by.Length == 4)
@@ -407,6 +432,7 @@ namespace 专业数字影院音频处理器.Pages
                 {
                     MessageBox.Show("update error");
                 }
+                this.Dispatcher.Invoke(new Ui(FailUI), null);
 
                 return;
             });
@@ -456,7 +482,7 @@ namespace 专业数字影院音频处理器.Pages
                     {
                         MessageBox.Show("update error");
                     }
-
+                    this.Dispatcher.Invoke(new Ui(FailUI), null);
                 }
             }
         }
@@ -636,6 +662,17 @@ namespace 专业数字影院音频处理器.Pages
             grid2.Visibility = System.Windows.Visibility.Hidden;
             grid1.Effect = null;
         }
+        /// <summary>
+        /// Restores the buttons and removes the overlay after an update that did not finish.
+        /// </summary>
+        private void FailUI()
+        {
+            cxbt.IsEnabled = true;
+            dspbt.IsEnabled = true;
+            stmbt.IsEnabled = true;
+            grid2.Visibility = System.Windows.Visibility.Hidden;
+            grid1.Effect = null;
+        }
         #endregion
 
         #region MCU更新
@@ -693,6 +730,11 @@ namespace 专业数字影院音频处理器.Pages
                 });
 
             }
+            else if (sp != null)
+            {
+                sp.Dispose();
+                sp = null;
+            }
 
         }
         //以太网更新
@@ -740,6 +782,11 @@ namespace 专业数字影院音频处理器.Pages
                         }
                         catch
                         {
+                            if (uc != null)
+                            {
+                                MessageBox.Show(Method.IsChina ? "更新失败" : "update error");
+                                this.Dispatcher.Invoke(new Ui(FailUI), null);
+                            }
                             break;
                         }
 
