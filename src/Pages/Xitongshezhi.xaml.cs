@@ -96,6 +96,28 @@ namespace 专业数字影院音频处理器.Pages
             MainWindow.main.button5_txt.Foreground = new SolidColorBrush(Colors.WhiteSmoke);
         }
 
+        /// <summary>
+        /// Ends an LDR upload that did not complete: the main window's serial handler is restored
+        /// and the blur and disabled state are removed. The link stays open, so polling resumes.
+        /// </summary>
+        private void UploadFailed()
+        {
+            if (Method.IsPort)
+            {
+                Method.sport.DataReceived -= Sport_DataReceived;
+                Method.sport.DataReceived += MainWindow.main.Sport_DataReceived;
+            }
+            Dispatcher.Invoke(new UI(() =>
+            {
+                grid1.Effect = null;
+                MainWindow.main.engrid.Effect = null;
+                MainWindow.main.engrid.IsEnabled = true;
+                MainWindow.main.engrid2.Visibility = Visibility.Hidden;
+                MainWindow.main.progressbar.Value = 0;
+            }));
+            Method.timer.Enabled = true;
+        }
+
     /// <summary>
     /// Starts an LDR upload. The file is text made of hex bytes. It is parsed, word-swapped by jsbc
     /// and sent in 512-byte blocks from a task, so the UI stays responsive.
@@ -144,6 +166,8 @@ namespace 专业数字影院音频处理器.Pages
             Method.sport.DataReceived += Sport_DataReceived;
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
+              try
+              {
                 // Once "0x", eight-space runs and CRLF are removed, the text must be pure hex
                 // pairs; any other character makes byte.Parse throw inside the task. Example:
                 // "0x1F        0x2A\r\n" becomes "1F2A", giving {0x1F, 0x2A}. An odd trailing
@@ -166,6 +190,12 @@ namespace 专业数字影院音频处理器.Pages
                     MainWindow.main.progressbar.Value = 0;
                 }));
                 Send();
+              }
+              catch
+              {
+                UploadFailed();
+                MessageBox.Show(Method.IsChina ? "更新失败" : "Update failed");
+              }
             });
             }
                 if (Method.IsNet)
@@ -176,6 +206,8 @@ namespace 专业数字影院音频处理器.Pages
                     MainWindow.main.engrid2.Visibility = Visibility.Visible;
                     System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {
+                      try
+                      {
                         s = System.IO.File.ReadAllText(path);
                         s = s.Replace("0x", "");
                         s = s.Replace("        ", "");
@@ -195,6 +227,12 @@ namespace 专业数字影院音频处理器.Pages
                         }));
 
                         Send();
+                      }
+                      catch
+                      {
+                        UploadFailed();
+                        MessageBox.Show(Method.IsChina ? "更新失败" : "Update failed");
+                      }
                     });
                 }
         }
@@ -229,6 +267,7 @@ namespace 专业数字影院音频处理器.Pages
                 }
                 else
                 {
+                    UploadFailed();
                     if (Method.IsChina)
                     {
                         MessageBox.Show("更新失败");
