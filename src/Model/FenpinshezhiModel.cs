@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace 专业数字影院音频处理器.Model
 {
@@ -308,9 +309,8 @@ namespace 专业数字影院音频处理器.Model
                 // becomes -8.0 and stays -8.0 instead of moving to -7.5.
                 value = Math.Round(value, 1);
                 // Splits the formatted number at the decimal point: s[0] is the whole part with
-                // its sign, s[1] is the single tenths digit. This relies on the current culture
-                // writing '.' as the separator.
-                string[] s = value.ToString("0.0").Split('.');
+                // its sign, s[1] is the single tenths digit. The invariant culture always writes '.'.
+                string[] s = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 // Tenths of 5 or more become .5 and smaller tenths become .0. The whole part keeps
                 // its sign, so values move toward zero, not to the nearest step. For example, -7.8
                 // becomes -7.5, -7.4 becomes -7.0, and 2.7 becomes 2.5 before the clamp.
@@ -318,33 +318,33 @@ namespace 专业数字影院音频处理器.Model
                 {
                     // Any positive result is clamped to 0, so this band can only cut. For example,
                     // 2.7 gives 2.5, which is stored as 0.
-                    if (Convert.ToDouble(s[0] + ".5") > 0)
+                    if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) > 0)
                     {
                         _gain_1_index = 0;
                     }
-                    else if (Convert.ToDouble(s[0] + ".5") < -30)
+                    else if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) < -30)
                     {
                         _gain_1_index = -30;
                     }
                     else
                     {
-                        _gain_1_index = Convert.ToDouble(s[0] + ".5");
+                        _gain_1_index = Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
                     // Same clamp to -30..0 for results that end in .0.
-                    if (Convert.ToDouble(s[0] + ".0") > 0)
+                    if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) > 0)
                     {
                         _gain_1_index = 0;
                     }
-                    else if (Convert.ToDouble(s[0] + ".0") < -30)
+                    else if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) < -30)
                     {
                         _gain_1_index = -30;
                     }
                     else
                     {
-                        _gain_1_index = Convert.ToDouble(s[0] + ".0");
+                        _gain_1_index = Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 
@@ -682,35 +682,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] s = value.ToString("0.0").Split('.');
+                string[] s = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(s[1]) >= 5)
                 {
-                    if (Convert.ToDouble(s[0] + ".5") > 0)
+                    if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) > 0)
                     {
                         _gain_2_index = 0;
                     }
-                    else if (Convert.ToDouble(s[0] + ".5") < -30)
+                    else if (Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture) < -30)
                     {
                         _gain_2_index = -30;
                     }
                     else
                     {
-                        _gain_2_index = Convert.ToDouble(s[0] + ".5");
+                        _gain_2_index = Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(s[0] + ".0") > 0)
+                    if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) > 0)
                     {
                         _gain_2_index = 0;
                     }
-                    else if (Convert.ToDouble(s[0] + ".0") < -30)
+                    else if (Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture) < -30)
                     {
                         _gain_2_index = -30;
                     }
                     else
                     {
-                        _gain_2_index = Convert.ToDouble(s[0] + ".0");
+                        _gain_2_index = Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 
@@ -1115,16 +1115,16 @@ namespace 专业数字影院音频处理器.Model
                 // Rounds to one decimal before the snap, as in Gain_1_Index. The split again
                 // relies on '.' as the decimal separator.
                 value = Math.Round(value, 1);
-                string[] s = value.ToString("0.0").Split('.');
+                string[] s = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 // Tenths of 5 or more become .5 and smaller tenths become .0, moving toward zero.
                 // For example, 4.8 becomes 4.5 and -12.3 becomes -12.0.
                 if (Convert.ToInt32(s[1]) >= 5)
                 {
-                    _gain_3_index = Convert.ToDouble(s[0] + ".5");
+                    _gain_3_index = Convert.ToDouble(s[0] + ".5", CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    _gain_3_index = Convert.ToDouble(s[0] + ".0");
+                    _gain_3_index = Convert.ToDouble(s[0] + ".0", CultureInfo.InvariantCulture);
                 }
 
                 PropertyChanged.Invoke(this, new PropertyChangedEventArgs("Gain_3_Index"));

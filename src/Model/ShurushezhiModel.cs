@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace 专业数字影院音频处理器.Model
 {
@@ -77,7 +78,7 @@ namespace 专业数字影院音频处理器.Model
                 // The "0.0" format always gives exactly one digit after the point, so v[1] is one
                 // digit from 0 to 9. NaN or infinity format with no '.', so v[1] does not exist
                 // and the setter throws before anything is stored or sent.
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 // A tenths digit of 5 or more keeps the integer part and adds .5; otherwise the
                 // value drops to the integer part. The integer text keeps its sign, so snapping
                 // goes toward zero: 3.7 becomes 3.5, 3.4 becomes 3.0, and -3.7 becomes -3.5, not
@@ -87,32 +88,32 @@ namespace 专业数字影院音频处理器.Model
                     // Clamping happens after snapping, which keeps the stored value in -90 to 22.
                     // For example, 22.6 snaps to 22.5 and is stored as 22, and -90.6 snaps to
                     // -90.5 and is stored as -90.
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider1 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider1 = -90;
                     }
                     else
                     {
-                        _slider1 = Convert.ToDouble(v[0] + ".5");
+                        _slider1 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider1 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider1 = -90;
                     }
                     else
                     {
-                        _slider1 = Convert.ToDouble(v[0] + ".0");
+                        _slider1 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 // Listeners are notified before the device call. Both happen on every set, even
@@ -133,35 +134,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider2 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider2 = -90;
                     }
                     else
                     {
-                        _slider2 = Convert.ToDouble(v[0] + ".5");
+                        _slider2 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider2 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider2 = -90;
                     }
                     else
                     {
-                        _slider2 = Convert.ToDouble(v[0] + ".0");
+                        _slider2 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider2)));
@@ -181,35 +182,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider3 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider3 = -90;
                     }
                     else
                     {
-                        _slider3 = Convert.ToDouble(v[0] + ".5");
+                        _slider3 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider3 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider3 = -90;
                     }
                     else
                     {
-                        _slider3 = Convert.ToDouble(v[0] + ".0");
+                        _slider3 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider3)));
@@ -229,35 +230,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider4 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider4 = -90;
                     }
                     else
                     {
-                        _slider4 = Convert.ToDouble(v[0] + ".5");
+                        _slider4 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider4 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider4 = -90;
                     }
                     else
                     {
-                        _slider4 = Convert.ToDouble(v[0] + ".0");
+                        _slider4 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider4)));
@@ -276,35 +277,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider5 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider5 = -90;
                     }
                     else
                     {
-                        _slider5 = Convert.ToDouble(v[0] + ".5");
+                        _slider5 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider5 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider5 = -90;
                     }
                     else
                     {
-                        _slider5 = Convert.ToDouble(v[0] + ".0");
+                        _slider5 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider5)));
@@ -323,35 +324,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider6 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider6 = -90;
                     }
                     else
                     {
-                        _slider6 = Convert.ToDouble(v[0] + ".5");
+                        _slider6 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider6 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider6 = -90;
                     }
                     else
                     {
-                        _slider6 = Convert.ToDouble(v[0] + ".0");
+                        _slider6 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider6)));
@@ -370,35 +371,35 @@ namespace 专业数字影院音频处理器.Model
             set
             {
                 value = Math.Round(value, 1);
-                string[] v = value.ToString("0.0").Split('.');
+                string[] v = value.ToString("0.0", CultureInfo.InvariantCulture).Split('.');
                 if (Convert.ToInt32(v[1]) >= 5)
                 {
-                    if (Convert.ToDouble(v[0] + ".5") > 22)
+                    if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider7 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".5") < -90)
+                    else if (Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider7 = -90;
                     }
                     else
                     {
-                        _slider7 = Convert.ToDouble(v[0] + ".5");
+                        _slider7 = Convert.ToDouble(v[0] + ".5", CultureInfo.InvariantCulture);
                     }
                 }
                 else
                 {
-                    if (Convert.ToDouble(v[0] + ".0") > 22)
+                    if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) > 22)
                     {
                         _slider7 = 22;
                     }
-                    else if (Convert.ToDouble(v[0] + ".0") < -90)
+                    else if (Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture) < -90)
                     {
                         _slider7 = -90;
                     }
                     else
                     {
-                        _slider7 = Convert.ToDouble(v[0] + ".0");
+                        _slider7 = Convert.ToDouble(v[0] + ".0", CultureInfo.InvariantCulture);
                     }
                 }
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Slider7)));
