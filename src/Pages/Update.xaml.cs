@@ -527,7 +527,7 @@ namespace 专业数字影院音频处理器.Pages
                         sp.Dispose();
                         sp = null;
                     }
-                    this.Dispatcher.Invoke(new Ui(ErrorUI), null);
+                    this.Dispatcher.Invoke(new Ui(SuccessUI), null);
                     return;
                 }
             }
@@ -545,7 +545,7 @@ namespace 专业数字影院音频处理器.Pages
                     sp.Dispose();
                     sp = null;
                 }
-                this.Dispatcher.Invoke(new Ui(ErrorUI), null);
+                this.Dispatcher.Invoke(new Ui(SuccessUI), null);
                 return;
             }
             else   //正确
@@ -641,7 +641,7 @@ namespace 专业数字影院音频处理器.Pages
         /// Shows the completion message, restores the buttons and closes the network client if one
         /// was used.
         /// </summary>
-        private void ErrorUI()
+        private void SuccessUI()
         {
             if (Method.IsChina)
             {
@@ -901,7 +901,7 @@ namespace 专业数字影院音频处理器.Pages
                     {
                         uc.Send(bytes, 6);
                     }
-                    this.Dispatcher.Invoke(new Ui(ErrorUI), null);
+                    this.Dispatcher.Invoke(new Ui(SuccessUI), null);
                     return;
                 }
             }
@@ -919,7 +919,7 @@ namespace 专业数字影院音频处理器.Pages
                 {
                     uc.Send(bytes, 6);
                 }
-                this.Dispatcher.Invoke(new Ui(ErrorUI), null);
+                this.Dispatcher.Invoke(new Ui(SuccessUI), null);
                 return;
             }
             else   //正确

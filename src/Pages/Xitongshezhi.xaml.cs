@@ -65,7 +65,7 @@ namespace 专业数字影院音频处理器.Pages
         /// blur, resets the progress bar and stops Method.timer. It then closes whichever link is
         /// still flagged open and resets the connect button.
         /// </summary>
-        void ErrorUI()
+        void SuccessUI()
         {
             if (Method.IsChina)
             {
@@ -152,7 +152,7 @@ namespace 专业数字影院音频处理器.Pages
             count = 0;
                 if (Method.IsPort)
                 {
-                    // Blurring and disabling the main grid blocks input during the upload; ErrorUI
+                    // Blurring and disabling the main grid blocks input during the upload; SuccessUI
                     // undoes it.
                     grid1.Effect = new BlurEffect() { Radius = 60, RenderingBias = RenderingBias.Performance };
                     MainWindow.main.engrid.Effect = new BlurEffect() { Radius = 60, RenderingBias = RenderingBias.Performance };
@@ -314,7 +314,7 @@ namespace 专业数字影院音频处理器.Pages
                 else
                 {
                     // Finishing resets every counter so the next upload starts at sector 0, page
-                    // 0. The link flag is cleared before ErrorUI runs, so ErrorUI does not close
+                    // 0. The link flag is cleared before SuccessUI runs, so SuccessUI does not close
                     // the link a second time.
                     b = null;
                     shanquhao = 0;
@@ -327,13 +327,13 @@ namespace 专业数字影院音频处理器.Pages
                         Method.sport.DataReceived -= Sport_DataReceived;
                         Method.IsPort = false;
                         Method.sport.Dispose();
-                        Dispatcher.Invoke(new UI(ErrorUI));
+                        Dispatcher.Invoke(new UI(SuccessUI));
                     }
                     if (Method.IsNet)
                     {
                         Method.IsNet = false;
                         Method.sudp.Close();
-                        Dispatcher.Invoke(new UI(ErrorUI));
+                        Dispatcher.Invoke(new UI(SuccessUI));
                     }
                     return;
                 }
@@ -355,13 +355,13 @@ namespace 专业数字影院音频处理器.Pages
                         Method.sport.DataReceived -= Sport_DataReceived;
                         Method.IsPort = false;
                         Method.sport.Dispose();
-                        Dispatcher.Invoke(new UI(ErrorUI));
+                        Dispatcher.Invoke(new UI(SuccessUI));
                     }
                     if (Method.IsNet)
                     {
                         Method.IsNet = false;
                         Method.sudp.Close();
-                        Dispatcher.Invoke(new UI(ErrorUI));
+                        Dispatcher.Invoke(new UI(SuccessUI));
                     }
                     return;
                 }
@@ -562,7 +562,7 @@ namespace 专业数字影院音频处理器.Pages
                         Method.sudp.Close();
 
                     }
-                    Dispatcher.Invoke(new UI(ErrorUI));
+                    Dispatcher.Invoke(new UI(SuccessUI));
                     return;
                 }
             }
@@ -586,7 +586,7 @@ namespace 专业数字影院音频处理器.Pages
                         Method.sudp.Close();
 
                     }
-                    Dispatcher.Invoke(new UI(ErrorUI));
+                    Dispatcher.Invoke(new UI(SuccessUI));
                     return;
                 }
                 else
