@@ -115,7 +115,7 @@ namespace 专业数字影院音频处理器
 
                                             // This goes out only after the connect UI has been set
                                             // up and Method.timer has been enabled.
-                                            Method.SendPort((byte)0x2f, 0x00);
+                                            Method.SendPort(0x2f, 0x00);
 
                                         }));
                                         continue;

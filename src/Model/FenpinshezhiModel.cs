@@ -357,13 +357,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(5, (byte)0);
+                        Method.SendPort(5, 0);
                         break;
                     case 2:
-                        Method.SendPort(8, (byte)0);
+                        Method.SendPort(8, 0);
                         break;
                     default:
-                        Method.SendPort(50,(byte)0);
+                        Method.SendPort(50,0);
                         break;
                 }
             }
@@ -414,13 +414,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(13, (byte)0);
+                        Method.SendPort(13, 0);
                         break;
                     case 2:
-                        Method.SendPort(16, (byte)0);
+                        Method.SendPort(16, 0);
                         break;
                     default:
-                        Method.SendPort(59, (byte)0);
+                        Method.SendPort(59, 0);
                         break;
                 }
                 
@@ -492,13 +492,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(22, (byte)0);
+                        Method.SendPort(22, 0);
                         break;
                     case 2:
-                        Method.SendPort(24, (byte)0);
+                        Method.SendPort(24, 0);
                         break;
                     default:
-                        Method.SendPort(53, (byte)0);
+                        Method.SendPort(53, 0);
                         break;
                 }
             }
@@ -522,13 +522,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(22, (byte)0);
+                        Method.SendPort(22, 0);
                         break;
                     case 2:
-                        Method.SendPort(24, (byte)0);
+                        Method.SendPort(24, 0);
                         break;
                     default:
-                        Method.SendPort(53, (byte)0);
+                        Method.SendPort(53, 0);
                         break;
                 }
             }
@@ -582,13 +582,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(22, (byte)0);
+                        Method.SendPort(22, 0);
                         break;
                     case 2:
-                        Method.SendPort(24, (byte)0);
+                        Method.SendPort(24, 0);
                         break;
                     default:
-                        Method.SendPort(53, (byte)0);
+                        Method.SendPort(53, 0);
                         break;
                 }
             }
@@ -721,13 +721,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(6, (byte)0);
+                        Method.SendPort(6, 0);
                         break;
                     case 2:
-                        Method.SendPort(9, (byte)0);
+                        Method.SendPort(9, 0);
                         break;
                     default:
-                        Method.SendPort(51, (byte)0);
+                        Method.SendPort(51, 0);
                         break;
                 }
             }
@@ -770,13 +770,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(14, (byte)0);
+                        Method.SendPort(14, 0);
                         break;
                     case 2:
-                        Method.SendPort(17, (byte)0);
+                        Method.SendPort(17, 0);
                         break;
                     default:
-                        Method.SendPort(60, (byte)0);
+                        Method.SendPort(60, 0);
                         break;
                 }
             }
@@ -1133,13 +1133,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(7, (byte)0);
+                        Method.SendPort(7, 0);
                         break;
                     case 2:
-                        Method.SendPort(10, (byte)0);
+                        Method.SendPort(10, 0);
                         break;
                     default:
-                        Method.SendPort(52, (byte)0);
+                        Method.SendPort(52, 0);
                         break;
                 }
             }
@@ -1181,13 +1181,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(15, (byte)0);
+                        Method.SendPort(15, 0);
                         break;
                     case 2:
-                        Method.SendPort(18, (byte)0);
+                        Method.SendPort(18, 0);
                         break;
                     default:
-                        Method.SendPort(61, (byte)0);
+                        Method.SendPort(61, 0);
                         break;
                 }
             }
@@ -1239,13 +1239,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(23, (byte)0);
+                        Method.SendPort(23, 0);
                         break;
                     case 2:
-                        Method.SendPort(25, (byte)0);
+                        Method.SendPort(25, 0);
                         break;
                     default:
-                        Method.SendPort(54, (byte)0);
+                        Method.SendPort(54, 0);
                         break;
                 }
             }
@@ -1268,13 +1268,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(23, (byte)0);
+                        Method.SendPort(23, 0);
                         break;
                     case 2:
-                        Method.SendPort(25, (byte)0);
+                        Method.SendPort(25, 0);
                         break;
                     default:
-                        Method.SendPort(54, (byte)0);
+                        Method.SendPort(54, 0);
                         break;
                 }
             }
@@ -1356,13 +1356,13 @@ namespace 专业数字影院音频处理器.Model
                 switch (num)
                 {
                     case 1:
-                        Method.SendPort(23, (byte)0);
+                        Method.SendPort(23, 0);
                         break;
                     case 2:
-                        Method.SendPort(25, (byte)0);
+                        Method.SendPort(25, 0);
                         break;
                     default:
-                        Method.SendPort(54, (byte)0);
+                        Method.SendPort(54, 0);
                         break;
                 }
             }
@@ -1576,13 +1576,13 @@ namespace 专业数字影院音频处理器.Model
             switch (num)
             {
                 case 1:
-                    Method.SendPort(27, (byte)0);
+                    Method.SendPort(27, 0);
                     break;
                 case 2:
-                    Method.SendPort(28, (byte)0);
+                    Method.SendPort(28, 0);
                     break;
                 default:
-                    Method.SendPort(55, (byte)0);
+                    Method.SendPort(55, 0);
                     break;
 
             }
@@ -1598,13 +1598,13 @@ namespace 专业数字影院音频处理器.Model
             switch (num)
             {
                 case 1:
-                    Method.SendPort(30, (byte)0);
+                    Method.SendPort(30, 0);
                     break;
                 case 2:
-                    Method.SendPort(33, (byte)0);
+                    Method.SendPort(33, 0);
                     break;
                 default:
-                    Method.SendPort(56, (byte)0);
+                    Method.SendPort(56, 0);
                     break;
 
             }
@@ -1621,13 +1621,13 @@ namespace 专业数字影院音频处理器.Model
                     switch (num)
                     {
                         case 1:
-                            Method.SendPort(31, (byte)0);
+                            Method.SendPort(31, 0);
                             break;
                         case 2:
-                            Method.SendPort(34, (byte)0);
+                            Method.SendPort(34, 0);
                             break;
                         default:
-                            Method.SendPort(57, (byte)0);
+                            Method.SendPort(57, 0);
                             break;
 
                     }
@@ -1636,13 +1636,13 @@ namespace 专业数字影院音频处理器.Model
                     switch (num)
                     {
                         case 1:
-                            Method.SendPort(31, (byte)1);
+                            Method.SendPort(31, 1);
                             break;
                         case 2:
-                            Method.SendPort(34, (byte)1);
+                            Method.SendPort(34, 1);
                             break;
                         default:
-                            Method.SendPort(57, (byte)1);
+                            Method.SendPort(57, 1);
                             break;
 
                     }
@@ -1662,13 +1662,13 @@ namespace 专业数字影院音频处理器.Model
                     switch (num)
                     {
                         case 1:
-                            Method.SendPort(32, (byte)0);
+                            Method.SendPort(32, 0);
                             break;
                         case 2:
-                            Method.SendPort(35, (byte)0);
+                            Method.SendPort(35, 0);
                             break;
                         default:
-                            Method.SendPort(58, (byte)0);
+                            Method.SendPort(58, 0);
                             break;
 
                     }
@@ -1677,13 +1677,13 @@ namespace 专业数字影院音频处理器.Model
                     switch (num)
                     {
                         case 1:
-                            Method.SendPort(32, (byte)1);
+                            Method.SendPort(32, 1);
                             break;
                         case 2:
-                            Method.SendPort(35, (byte)1);
+                            Method.SendPort(35, 1);
                             break;
                         default:
-                            Method.SendPort(58, (byte)1);
+                            Method.SendPort(58, 1);
                             break;
 
                     }
@@ -1692,13 +1692,13 @@ namespace 专业数字影院音频处理器.Model
                     switch (num)
                     {
                         case 1:
-                            Method.SendPort(32, (byte)2);
+                            Method.SendPort(32, 2);
                             break;
                         case 2:
-                            Method.SendPort(35, (byte)2);
+                            Method.SendPort(35, 2);
                             break;
                         default:
-                            Method.SendPort(58, (byte)2);
+                            Method.SendPort(58, 2);
                             break;
 
                     }
