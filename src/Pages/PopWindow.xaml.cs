@@ -48,7 +48,7 @@ namespace 专业数字影院音频处理器.Pages
         /// Device UDP port. The endpoint passed to Receive is overwritten with the sender's
         /// address.
         /// </summary>
-        int port = 46780;
+        int port = Method.port;
         /// <summary>
         /// Serial hits are added from the SerialPort event thread and network hits from the scan
         /// task. Neither list notifies the view, so Begin rebinds and refreshes.

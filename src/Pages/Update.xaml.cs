@@ -33,7 +33,7 @@ namespace 专业数字影院音频处理器.Pages
         /// <summary>
         /// Discovery uses this fixed port. The update sessions use Method.port.
         /// </summary>
-        int port = 46780;                //端口
+        int port = Method.port;                //端口
         byte[] b13 = new byte[13] { 0xff, 0x00, 0x00, 0x01, 0x01, 0x33, 0x47, 0x41, 0x75, 0x64, 0x69, 0x6f, 0x6d };
         byte[] by1 = new byte[6] { 0xff, 0x11, 0x00, 0x01, 0x01, 0x12 };
         System.Windows.Media.ImageSource portimg = new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/image/usb.png"));
