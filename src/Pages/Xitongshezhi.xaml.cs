@@ -153,7 +153,7 @@ namespace 专业数字影院音频处理器.Pages
                 if (Method.IsPort)
                 {
                     // Blurring and disabling the main grid blocks input during the upload; SuccessUI
-                    // undoes it.
+                    // or UploadFailed undoes it.
                     grid1.Effect = new BlurEffect() { Radius = 60, RenderingBias = RenderingBias.Performance };
                     MainWindow.main.engrid.Effect = new BlurEffect() { Radius = 60, RenderingBias = RenderingBias.Performance };
                                     MainWindow.main.engrid.IsEnabled = false;
