@@ -1709,7 +1709,7 @@ namespace 专业数字影院音频处理器.Model
         /// <summary>
         /// Copies one field of this model into the preset for the speaker type selected in
         /// Method.fpsz1.yxtype. n picks the field: 1 to 9 are low band, 10 to 25 mid band and 26 to
-        /// 36 high band.
+        /// 36 high band, where 35 and 36 copy the whole second and third high-band PEQ.
         /// </summary>
         public void SetSet(int n)
         {
@@ -2919,34 +2919,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t0.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 1:
-                                Method.type1.t1.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t1.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 2:
-                                Method.type1.t2.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t2.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 3:
-                                Method.type1.t3.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t3.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 4:
-                                Method.type1.t4.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t4.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 5:
-                                Method.type1.t5.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t5.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 6:
-                                Method.type1.t6.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t6.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 7:
-                                Method.type1.t7.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t7.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 8:
-                                Method.type1.t8.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t8.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                             case 9:
-                                Method.type1.t9.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t9.gao.peq2 = new Pages.Types.PEQ() { IsPeq = this._ispeq2_3, FC = this._fc2_3_string, G = this._g2_3_string, Q = this._q2_3_string };
                                 break;
                         }
                         break;
@@ -2954,34 +2954,34 @@ namespace 专业数字影院音频处理器.Model
                         switch (Method.fpsz1.yxtype.SelectedIndex)
                         {
                             case 0:
-                                Method.type1.t0.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t0.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 1:
-                                Method.type1.t1.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t1.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 2:
-                                Method.type1.t2.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t2.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 3:
-                                Method.type1.t3.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t3.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 4:
-                                Method.type1.t4.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t4.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 5:
-                                Method.type1.t5.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t5.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 6:
-                                Method.type1.t6.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t6.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 7:
-                                Method.type1.t7.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t7.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 8:
-                                Method.type1.t8.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t8.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                             case 9:
-                                Method.type1.t9.gao.peq1.Q = this._q1_3_string;
+                                Method.type1.t9.gao.peq3 = new Pages.Types.PEQ() { IsPeq = this._ispeq3_3, FC = this._fc3_3_string, G = this._g3_3_string, Q = this._q3_3_string };
                                 break;
                         }
                         break;
